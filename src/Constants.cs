@@ -1,0 +1,12 @@
+namespace ResourceUtilities
+{
+    public static class Constants
+    {
+        public enum CurrentLanguageTextEnum
+        {
+            Turkish,
+            English,
+            Arabic
+        }
+    }
+}
